@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Keeps the items that the player has got, in the order got.
+/// Keeps the items that the player has got.
 /// </summary>
 public class itemManager : MonoBehaviour {
     public static itemManager Instance;

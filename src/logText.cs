@@ -36,9 +36,9 @@ public class logText : MonoBehaviour {
         // Trims from the front, so the newest lines survive; with maxTextLength 100 and 130
         // characters, the first 30 are removed.
         if (targetText.Length > maxTextLength) {
+            textIndex = System.Math.Max(0, textIndex + maxTextLength - targetText.Length);
             targetText = targetText.Remove(0, targetText.Length - maxTextLength);
-            thisText.text = targetText;
-            textIndex = targetText.Length;
+            thisText.text = targetText.Substring(0, textIndex);
         }
     }
 

@@ -1,4 +1,4 @@
-// Plain stand-in for the Unity UI: the Text that logText writes to.
+// Plain stand-in for the Unity UI.
 namespace UnityEngine.UI;
 
 public class Text : Component { public string text = ""; }

@@ -30,8 +30,8 @@ public class jobTests {
         obj.SendMessage("FixedUpdate");
         Assert.Equal("\na", text.text);
         obj.SendMessage("FixedUpdate");
-        log.addText("d");
+        log.addText("de");
         obj.SendMessage("FixedUpdate");
-        Assert.Equal("bc\nd", text.text);
+        Assert.Equal("c\nd", text.text);
     }
 }
